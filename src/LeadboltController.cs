@@ -1,0 +1,196 @@
+using UnityEngine;
+using System;
+using System.Runtime.InteropServices;
+
+public class LeadboltController : MonoBehaviour
+{
+	#region Native Bridges -- iOS only
+
+	[DllImport("__Internal")]
+	private static extern void _adCreateAdWithSectionId( string sectId );
+			
+	[DllImport("__Internal")]
+	private static extern void _adSetLocationControl( string newMode );
+
+	[DllImport("__Internal")]
+	private static extern void _adSetLandscapeMode( string newMode );
+			
+	[DllImport("__Internal")]
+	private static extern void _adSetAdditionalDockingMargin( int margin );
+
+	[DllImport("__Internal")]
+	private static extern void _adLoadAd();
+
+	[DllImport("__Internal")]
+	private static extern void _adLoadAudioAd();
+
+	[DllImport("__Internal")]
+	private static extern void _adLoadAudioTrack( int interval );
+
+	[DllImport("__Internal")]
+	private static extern void _adLoadStartAd( string reEngageId, string audioId );
+
+	[DllImport("__Internal")]
+	private static extern void _adDestroyAd();
+
+	[DllImport("__Internal")]
+	private static extern void _adLoadReEngagement();
+
+	[DllImport("__Internal")]
+	private static extern void _adReEngagementLoaded();
+
+	[DllImport("__Internal")]
+	private static extern void _adLoadAdToCache();
+
+	[DllImport("__Internal")]
+	private static extern void _adLoadAudioAdToCache();
+
+	[DllImport("__Internal")]
+	private static extern void _adShakeMotionStarted();
+
+	[DllImport("__Internal")]
+	private static extern void _adShakeMotionEnded();
+	#endregion
+
+		
+	public static event Action onAdClosedEvent;
+	public static event Action onAdLoadedEvent;
+	public static event Action onAdFailedEvent;
+	public static event Action onAdClickedEvent;
+	public static event Action onAdHiddenEvent;
+	public static event Action onAdCachedEvent;
+		
+	public static void createAdWithSectionId(string sectId)
+	{
+		if( Application.platform == RuntimePlatform.IPhonePlayer )
+			_adCreateAdWithSectionId( sectId );
+	}
+
+	public static void setLocationControl( string mode )
+	{
+		if( Application.platform == RuntimePlatform.IPhonePlayer )
+			_adSetLocationControl( mode );
+	}
+
+	public static void setLandscapeMode( string mode )
+	{
+		if( Application.platform == RuntimePlatform.IPhonePlayer )
+			_adSetLandscapeMode( mode );
+	}
+
+	public static void setAdditionalDockingMargin( int margin )
+	{
+		if( Application.platform == RuntimePlatform.IPhonePlayer )
+			_adSetAdditionalDockingMargin( margin );
+	}
+
+	public static void loadAd()
+	{
+		if( Application.platform == RuntimePlatform.IPhonePlayer )
+			_adLoadAd();
+	}
+
+	public static void loadAudioAd()
+	{
+		if( Application.platform == RuntimePlatform.IPhonePlayer )
+			_adLoadAudioAd();
+	}
+
+	public static void loadAudioTrack( int interval )
+	{
+		if( Application.platform == RuntimePlatform.IPhonePlayer )
+			_adLoadAudioTrack( interval );
+	}
+
+	public static void loadStartAd( string reEngageId, string audioId )
+	{
+		if( Application.platform == RuntimePlatform.IPhonePlayer )
+			_adLoadStartAd( reEngageId, audioId );
+	}
+
+	public static void destroyAd()
+	{
+		if( Application.platform == RuntimePlatform.IPhonePlayer )
+			_adDestroyAd();
+	}
+
+	public static void loadReEngagement()
+	{
+		if( Application.platform == RuntimePlatform.IPhonePlayer )
+			_adLoadReEngagement();
+	}
+
+	public static void reEngagementLoaded()
+	{
+		if( Application.platform == RuntimePlatform.IPhonePlayer )
+			_adReEngagementLoaded();
+	}
+
+	public static void loadAdToCache()
+	{
+		if( Application.platform == RuntimePlatform.IPhonePlayer )
+			_adLoadAdToCache();
+	}
+
+	public static void loadAudioAdToCache()
+	{
+		if( Application.platform == RuntimePlatform.IPhonePlayer )
+			_adLoadAudioAdToCache();
+	}
+
+	public static void shakeMotionStarted()
+	{
+		if( Application.platform == RuntimePlatform.IPhonePlayer )
+			_adShakeMotionStarted();
+	}
+
+	public static void shakeMotionEnded()
+	{
+		if( Application.platform == RuntimePlatform.IPhonePlayer )
+			_adShakeMotionEnded();
+	}
+
+
+	void Awake()
+	{
+		gameObject.name = "LeadboltController";
+		DontDestroyOnLoad( gameObject );
+	}
+		
+		
+	public void onAdClosed( string message )
+	{
+		if( onAdClosedEvent != null )
+			onAdClosedEvent();
+	}
+
+	public void onAdFailed( string message )
+	{
+		if( onAdFailedEvent != null )
+			onAdFailedEvent();
+	}
+
+	public void onAdLoaded( string message )
+	{
+		if( onAdLoadedEvent != null )
+			onAdLoadedEvent();
+	}
+
+	public void onAdClicked( string message )
+	{
+		if( onAdClickedEvent != null )
+			onAdClickedEvent();
+	}
+
+	public void onAdHidden( string message )
+	{
+		if( onAdHiddenEvent != null )
+			onAdHiddenEvent();
+	}
+
+	public void onAdCached( string message )
+	{
+		if( onAdCachedEvent != null )
+			onAdCachedEvent();
+	}
+}
