@@ -1,0 +1,9 @@
+public class GSSdk
+{
+	public static readonly GSSdk Instance = new GSSdk();
+
+	public void HideBanner()
+	{
+		LeadboltController.destroyAd();
+	}
+}

@@ -1,0 +1,67 @@
+using System;
+using System.Linq;
+using Soomla;
+using Soomla.Store;
+using UnityEngine;
+using Xunit;
+
+public class SoomlaFooTests
+{
+	static readonly string[] ids = { "test.remove_ads", "test.money_200", "test.money_300", "test.money_500", "test.money_1000" };
+
+	static SoomlaFooTests()
+	{
+		new GameObject( "Ads" ).AddComponent<LeadboltController>();
+		GameObject store = new GameObject( "Store" );
+		store.AddComponent<SoomlaFoo>().purchaseIDs = ids;
+		store.SendMessage( "Start" );
+	}
+
+	[Fact]
+	public void StartBuildsGoodsFromPurchaseIds()
+	{
+		Assert.Equal( ids, SoomlaTest.goods.Select( g => g.ItemId ) );
+		Assert.IsType<LifetimeVG>( SoomlaTest.goods[0] );
+		Assert.All( SoomlaTest.goods.Skip( 1 ), g => Assert.IsType<SingleUseVG>( g ) );
+	}
+
+	[Fact]
+	public void OnlyPaidPurchasesAddMoney()
+	{
+		int money = PlayerPrefs.GetInt( "Money" );
+		SoomlaStore.BuyItem( ids[2] );
+		Assert.Equal( money, PlayerPrefs.GetInt( "Money" ) );
+		SoomlaStore.MarketPaid = true;
+		try
+		{
+			SoomlaStore.BuyItem( ids[2] );
+			SoomlaStore.BuyItem( ids[4] );
+		}
+		finally
+		{
+			SoomlaStore.MarketPaid = false;
+		}
+		Assert.Equal( money + 1300, PlayerPrefs.GetInt( "Money" ) );
+	}
+
+	[Fact]
+	public void PaidRemoveAdsHidesBannerOnce()
+	{
+		int hidden = 0;
+		Action listener = () => hidden++;
+		LeadboltController.onAdHiddenEvent += listener;
+		SoomlaStore.MarketPaid = true;
+		try
+		{
+			SoomlaStore.BuyItem( ids[0] );
+			SoomlaStore.BuyItem( ids[0] );
+		}
+		finally
+		{
+			SoomlaStore.MarketPaid = false;
+			LeadboltController.onAdHiddenEvent -= listener;
+		}
+		Assert.True( PlayerPrefsX.GetBool( "cts_unlock_remove_ads" ) );
+		Assert.Equal( 1, hidden );
+	}
+}
