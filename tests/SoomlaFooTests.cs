@@ -17,6 +17,20 @@ public class SoomlaFooTests
 		store.SendMessage( "Start" );
 	}
 
+	static void BuyPaid( params string[] itemIds )
+	{
+		SoomlaStore.MarketPaid = true;
+		try
+		{
+			foreach( string itemId in itemIds )
+				SoomlaStore.BuyItem( itemId );
+		}
+		finally
+		{
+			SoomlaStore.MarketPaid = false;
+		}
+	}
+
 	[Fact]
 	public void StartBuildsGoodsFromPurchaseIds()
 	{
@@ -31,16 +45,7 @@ public class SoomlaFooTests
 		int money = PlayerPrefs.GetInt( "Money" );
 		SoomlaStore.BuyItem( ids[2] );
 		Assert.Equal( money, PlayerPrefs.GetInt( "Money" ) );
-		SoomlaStore.MarketPaid = true;
-		try
-		{
-			SoomlaStore.BuyItem( ids[2] );
-			SoomlaStore.BuyItem( ids[4] );
-		}
-		finally
-		{
-			SoomlaStore.MarketPaid = false;
-		}
+		BuyPaid( ids[2], ids[4] );
 		Assert.Equal( money + 1300, PlayerPrefs.GetInt( "Money" ) );
 	}
 
@@ -50,17 +55,8 @@ public class SoomlaFooTests
 		int hidden = 0;
 		Action listener = () => hidden++;
 		LeadboltController.onAdHiddenEvent += listener;
-		SoomlaStore.MarketPaid = true;
-		try
-		{
-			SoomlaStore.BuyItem( ids[0] );
-			SoomlaStore.BuyItem( ids[0] );
-		}
-		finally
-		{
-			SoomlaStore.MarketPaid = false;
-			LeadboltController.onAdHiddenEvent -= listener;
-		}
+		BuyPaid( ids[0], ids[0] );
+		LeadboltController.onAdHiddenEvent -= listener;
 		Assert.True( PlayerPrefsX.GetBool( "cts_unlock_remove_ads" ) );
 		Assert.Equal( 1, hidden );
 	}
